@@ -1,0 +1,190 @@
+using System;
+using System.Linq;
+using System.Text.RegularExpressions;
+using System.Threading.Tasks;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Documents;
+using System.Windows.Input;
+using System.Windows.Media;
+
+using WELMEZA;
+
+namespace JEU_CONTROLS
+{
+    public class PinVerification : System.Windows.Controls.UserControl,
+        System.Windows.Markup.IComponentConnector
+    {
+        public System.Windows.Controls.Button btnPanelClose;
+        internal System.Windows.Controls.TextBlock txtVerifaicationPin;
+        public PasswordShowHide txtCheckPinValue;
+        public UserControl2 btnPinVerification;
+        private bool _contentLoaded;
+
+        public PinVerification()
+        {
+            this.InitializeComponent();
+            btnPinVerification.btntext.Text = "Verify";
+            btnPinVerification.custombutton.Background = new SolidColorBrush(System.Windows.Media.Color.FromArgb(255, 10, 35, 137));
+            btnPinVerification.custombutton.Foreground = new SolidColorBrush(Colors.White);
+            btnPinVerification.custombutton.FontSize = 18;
+            btnPinVerification.Tag = "SetPin";
+            btnPanelClose.Tag = "PanelClose";
+            txtCheckPinValue.BorderBrush = new SolidColorBrush(Colors.Black);
+            txtCheckPinValue.Foreground = new SolidColorBrush(Colors.Gray);
+            txtCheckPinValue.borderPassword.BorderThickness = new System.Windows.Thickness(1);
+            txtCheckPinValue.borderPassword.CornerRadius = new CornerRadius(10);
+            txtCheckPinValue.borderPassword.BorderBrush = new SolidColorBrush(Colors.Gray);
+            txtCheckPinValue.passbox.Foreground = new SolidColorBrush(Colors.Gray);
+            txtCheckPinValue.titleText.Foreground = new SolidColorBrush(Colors.Gray);
+            txtCheckPinValue.gridPassword.Margin = new Thickness(20, 10, 20, 10);
+            txtCheckPinValue.titleText.MaxLength = 6;
+            txtCheckPinValue.passbox.MaxLength = 6;
+            btnPinVerification.MouseDown += new MouseButtonEventHandler(btnPinVerification_MouseDown);
+
+            txtVerifaicationPin.Text = Constants.GetNameByLanguage("PinVerify");
+            btnPinVerification.btntext.Text = Constants.GetNameByLanguage("Verify");
+        }
+        private void btnSetPinClose_Click(object sender, System.Windows.RoutedEventArgs e)
+        {
+            try
+            {
+                if (this.IsLoaded || this.IsVisible)
+                {
+                    System.Windows.Window.GetWindow(this).Close();
+                }
+            }
+            catch (Exception)
+            {
+                throw;
+            }
+        }
+        public bool validPin { get; set; }
+        private void NumberValidationTextBox(object sender, TextCompositionEventArgs e)
+        {
+            try
+            {
+                e.Handled = _regex.IsMatch(e.Text);
+            }
+            catch (Exception)
+            { }
+        }
+        private static readonly System.Text.RegularExpressions.Regex _regex = new System.Text.RegularExpressions.Regex("[^0-9.-]+");
+
+        public async Task CheckPin()
+        {
+
+            try
+            {
+                if (txtCheckPinValue.titleText.Text.Length == 6)
+                {
+                    validPin = true;
+                }
+                else
+                {
+                    System.Windows.MessageBox.Show("Please enter 6 digit pin", "Oops", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Exclamation);
+                }
+                if (JEU_CONTROLS.Properties.Settings.Default.attempt > 3)
+                {
+                    System.Windows.MessageBox.Show("You have been blocked", "Warning", System.Windows.MessageBoxButton.OK);
+                    Window.GetWindow(this).Close();
+                    return;
+                }
+                if (!string.IsNullOrEmpty(txtCheckPinValue.titleText.Text) && validPin)
+                {
+                    string s = txtCheckPinValue.titleText.Text.ToString();
+                   API.Transaction rs = await API.CheckPinCall(API.userData.pin_protection.user_id.ToString(), s,JEU_CONTROLS.Properties.Settings.Default.attempt);
+
+                    if (rs != null)
+                    {
+                        if (rs.status == true)
+                        {
+                            var _data = Newtonsoft.Json.JsonConvert.DeserializeObject<API.Retrieve_Pin>(Newtonsoft.Json.JsonConvert.SerializeObject(rs.data));
+
+                            Constants.IsPinVerified = true;
+
+                            JEU_CONTROLS.Properties.Settings.Default.PinMatch = true;
+                            JEU_CONTROLS.Properties.Settings.Default.attempt = 0;
+                            JEU_CONTROLS.Properties.Settings.Default.Save();
+                            
+                            Window.GetWindow(this).Hide();
+                        }
+                        else
+                        {
+                            System.Windows.MessageBox.Show("Please enter a valid pin", "Oops", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Exclamation);
+                            JEU_CONTROLS.Properties.Settings.Default.attempt += 1;
+                            JEU_CONTROLS.Properties.Settings.Default.PinMatch = false;
+                            JEU_CONTROLS.Properties.Settings.Default.Save();
+                            if (JEU_CONTROLS.Properties.Settings.Default.attempt > 3)
+                            {
+                                System.Windows.MessageBox.Show("You have been blocked from WELMEZA", "Block User", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Exclamation);
+                            }
+                            Window.GetWindow(this).Hide();
+                        }
+                    }
+                }
+            }
+            catch (Exception)
+            {
+
+                
+            }
+        }
+        private void btnPinVerification_MouseDown(object sender, MouseButtonEventArgs e)
+        {
+            CheckPin();
+        }
+        private void btnPinVerification_Click(object sender, System.Windows.RoutedEventArgs e)
+        {
+            CheckPin();
+            
+        }
+
+        [System.Diagnostics.DebuggerNonUserCode]
+        [System.CodeDom.Compiler.GeneratedCode("PresentationBuildTasks", "4.0.0.0")]
+        public void InitializeComponent()
+        {
+            if (_contentLoaded)
+            {
+                return;
+            }
+            _contentLoaded = true;
+            System.Uri resourceLocator = new System.Uri("/JEU_CONTROLS;component/pinverification.xaml", System.UriKind.Relative);
+            System.Windows.Application.LoadComponent(this, resourceLocator);
+        }
+        [System.Diagnostics.DebuggerNonUserCode]
+        [System.CodeDom.Compiler.GeneratedCode("PresentationBuildTasks", "4.0.0.0")]
+        internal System.Delegate _CreateDelegate(System.Type delegateType, string handler)
+        {
+            return System.Delegate.CreateDelegate(delegateType, this, handler);
+        }
+        [System.Diagnostics.DebuggerNonUserCode]
+        [System.CodeDom.Compiler.GeneratedCode("PresentationBuildTasks", "4.0.0.0")]
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        void System.Windows.Markup.IComponentConnector.Connect(int connectionId, object target)
+        {
+            switch (connectionId)
+            {
+                case 1:
+                    this.btnPanelClose = ((System.Windows.Controls.Button)(target));
+                    
+this.btnPanelClose.Click += new System.Windows.RoutedEventHandler(this.btnSetPinClose_Click);
+                    return;
+                case 2:
+                    this.txtVerifaicationPin = ((System.Windows.Controls.TextBlock)(target));
+                    return;
+                case 3:
+                    this.txtCheckPinValue = ((PasswordShowHide)(target));
+                    return;
+                case 4:
+                    this.btnPinVerification = ((UserControl2)(target));
+                    
+this.btnPinVerification.AddHandler(System.Windows.Controls.Primitives.ButtonBase.ClickEvent, new System.Windows.RoutedEventHandler(this.btnPinVerification_Click));
+                    return;
+                default:
+                    this._contentLoaded = true;
+                    return;
+            }
+        }
+    }
+}
