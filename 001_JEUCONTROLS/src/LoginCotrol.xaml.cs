@@ -1,8 +1,8 @@
 /*
  * Signs the user in, either by email and password through API.LoginCall or by handing Google and
  * Facebook logins to the host through events. A successful email login replaces the shared
- * API.userData with the returned data, while social logins only set API.authType and raise their
- * events. The control also owns one ForgotPasswordControl instance that it reuses, placing it in a
+ * API.userData with the returned data and raises LoginPassed, while social logins only set
+ * API.authType and raise their events. The control also owns one ForgotPasswordControl instance that it reuses, placing it in a
  * new modal window each time the forgot-password link is clicked.
  */
 using WELMEZA;
@@ -23,6 +23,7 @@ namespace JEU_CONTROLS
         public event RoutedEventHandler ForgotPassword_Click;
         public event RoutedEventHandler PostFacebookLoginEvent;
         public event RoutedEventHandler JoinUsLinkClicked;
+        public event RoutedEventHandler LoginPassed;
         /// <summary>
         /// A single dialog instance is created with the control and reused, so text left in it
         /// carries over between openings unless the dialog cleared it.
@@ -120,6 +121,10 @@ namespace JEU_CONTROLS
                         // reply holds into a typed API.UserData, which then replaces the shared
                         // user data.
                         API.userData = JsonConvert.DeserializeObject<API.UserData>(JsonConvert.SerializeObject(transaction.data));
+                        if (LoginPassed != null)
+                        {
+                            LoginPassed(sender, e);
+                        }
                     }
                     else
                     {

@@ -12,14 +12,8 @@ using WELMEZA;
 
 namespace JEU_CONTROLS
 {
-    public class PinVerification : System.Windows.Controls.UserControl,
-        System.Windows.Markup.IComponentConnector
+    public partial class PinVerification : System.Windows.Controls.UserControl
     {
-        public System.Windows.Controls.Button btnPanelClose;
-        internal System.Windows.Controls.TextBlock txtVerifaicationPin;
-        public PasswordShowHide txtCheckPinValue;
-        public UserControl2 btnPinVerification;
-        private bool _contentLoaded;
 
         public PinVerification()
         {
@@ -138,53 +132,6 @@ namespace JEU_CONTROLS
         {
             CheckPin();
             
-        }
-
-        [System.Diagnostics.DebuggerNonUserCode]
-        [System.CodeDom.Compiler.GeneratedCode("PresentationBuildTasks", "4.0.0.0")]
-        public void InitializeComponent()
-        {
-            if (_contentLoaded)
-            {
-                return;
-            }
-            _contentLoaded = true;
-            System.Uri resourceLocator = new System.Uri("/JEU_CONTROLS;component/pinverification.xaml", System.UriKind.Relative);
-            System.Windows.Application.LoadComponent(this, resourceLocator);
-        }
-        [System.Diagnostics.DebuggerNonUserCode]
-        [System.CodeDom.Compiler.GeneratedCode("PresentationBuildTasks", "4.0.0.0")]
-        internal System.Delegate _CreateDelegate(System.Type delegateType, string handler)
-        {
-            return System.Delegate.CreateDelegate(delegateType, this, handler);
-        }
-        [System.Diagnostics.DebuggerNonUserCode]
-        [System.CodeDom.Compiler.GeneratedCode("PresentationBuildTasks", "4.0.0.0")]
-        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
-        void System.Windows.Markup.IComponentConnector.Connect(int connectionId, object target)
-        {
-            switch (connectionId)
-            {
-                case 1:
-                    this.btnPanelClose = ((System.Windows.Controls.Button)(target));
-                    
-this.btnPanelClose.Click += new System.Windows.RoutedEventHandler(this.btnSetPinClose_Click);
-                    return;
-                case 2:
-                    this.txtVerifaicationPin = ((System.Windows.Controls.TextBlock)(target));
-                    return;
-                case 3:
-                    this.txtCheckPinValue = ((PasswordShowHide)(target));
-                    return;
-                case 4:
-                    this.btnPinVerification = ((UserControl2)(target));
-                    
-this.btnPinVerification.AddHandler(System.Windows.Controls.Primitives.ButtonBase.ClickEvent, new System.Windows.RoutedEventHandler(this.btnPinVerification_Click));
-                    return;
-                default:
-                    this._contentLoaded = true;
-                    return;
-            }
         }
     }
 }

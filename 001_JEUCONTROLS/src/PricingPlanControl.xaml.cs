@@ -12,18 +12,8 @@ namespace JEU_CONTROLS
     /// <summary>
     /// Interaction logic for PricingPlanControl.xaml
     /// </summary>
-    public class PricingPlanControl : System.Windows.Controls.UserControl,
-   System.Windows.Markup.IComponentConnector, System.Windows.Markup.IStyleConnector
+    public partial class PricingPlanControl : System.Windows.Controls.UserControl
     {
-        public System.Windows.Controls.TextBlock txtPricePlan;
-        public System.Windows.Controls.TextBlock txtPlanDesc1;
-        public System.Windows.Controls.TextBlock txtPlanDesc2;
-        public System.Windows.Controls.TextBlock txtPlanDesc3;
-        public System.Windows.Controls.ListView PackageList;
-        public UserControl2 btnContinue;
-        public System.Windows.Controls.TextBlock txtFreeTrial;
-        public System.Windows.Documents.Hyperlink btnTrialLink;
-        private bool _contentLoaded;
         public ObservableCollection<PackageModel> packageModels = new ObservableCollection<PackageModel>();
         public PricingPlanControl()
         {
@@ -60,75 +50,6 @@ namespace JEU_CONTROLS
                     continue;
                 }
                 packageModel.IsSelected = false;
-            }
-        }
-        [System.Diagnostics.DebuggerNonUserCode]
-        [System.CodeDom.Compiler.GeneratedCode("PresentationBuildTasks", "4.0.0.0")]
-        public void InitializeComponent()
-        {
-            if (_contentLoaded)
-            {
-                return;
-            }
-            _contentLoaded = true;
-            System.Uri resourceLocator = new System.Uri("/JEU_CONTROLS;component/pricingplancontrol.xaml", System.UriKind.Relative);
-            
-            System.Windows.Application.LoadComponent(this, resourceLocator);
-        }
-        [System.Diagnostics.DebuggerNonUserCode]
-        [System.CodeDom.Compiler.GeneratedCode("PresentationBuildTasks", "4.0.0.0")]
-        internal System.Delegate _CreateDelegate(System.Type delegateType, string handler)
-        {
-            return System.Delegate.CreateDelegate(delegateType, this, handler);
-        }
-        
-        [System.Diagnostics.DebuggerNonUserCode]
-        [System.CodeDom.Compiler.GeneratedCode("PresentationBuildTasks", "4.0.0.0")]
-        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
-        void System.Windows.Markup.IComponentConnector.Connect(int connectionId, object target)
-        {
-            switch (connectionId)
-            {
-                case 1:
-                    this.txtPricePlan = ((System.Windows.Controls.TextBlock)(target));
-                    return;
-                case 2:
-                    this.txtPlanDesc1 = ((System.Windows.Controls.TextBlock)(target));
-                    return;
-                case 3:
-                    this.txtPlanDesc2 = ((System.Windows.Controls.TextBlock)(target));
-                    return;
-                case 4:
-                    this.txtPlanDesc3 = ((System.Windows.Controls.TextBlock)(target));
-                    return;
-                case 5:
-                    this.PackageList = ((System.Windows.Controls.ListView)(target));
-                    return;
-                case 7:
-                    this.btnContinue = ((UserControl2)(target));
-                    return;
-                case 8:
-                    this.txtFreeTrial = ((System.Windows.Controls.TextBlock)(target));
-                    return;
-                case 9:
-                    this.btnTrialLink = ((System.Windows.Documents.Hyperlink)(target));
-                    return;
-                default:
-                    this._contentLoaded = true;
-                    return;
-            }
-        }
-
-        [System.Diagnostics.DebuggerNonUserCode]
-        [System.CodeDom.Compiler.GeneratedCode("PresentationBuildTasks", "4.0.0.0")]
-        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
-        void System.Windows.Markup.IStyleConnector.Connect(int connectionId, object target)
-        {
-            switch (connectionId)
-            {
-                case 6:
-                    ((System.Windows.Controls.Button)(target)).Click += new System.Windows.RoutedEventHandler(this.btnRbtn_Click);
-                    break;
             }
         }
     }

@@ -3,7 +3,6 @@
  * uninstall button, all set up in the constructor once InitializeComponent has built the named
  * parts. Closing hides the host window instead of closing it.
  */
-using JEU_CONTROLS.Helpers;
 using System.Text.RegularExpressions;
 using System.Windows;
 using System.Windows.Controls;

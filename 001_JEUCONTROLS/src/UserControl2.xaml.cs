@@ -4,7 +4,6 @@
  * MaterialDesign dialog. Neither the Tag nor the text is set in the XAML; UninstallProtection, for
  * one, sets text and colours through the named parts.
  */
-using JEU_CONTROLS.Helpers;
 using MaterialDesignThemes.Wpf;
 using System.Windows;
 using System.Windows.Controls;

@@ -3,7 +3,6 @@
  * and a set-time button label. Both close handlers close the host window only while the control is
  * loaded or visible, and swallow any exception.
  */
-using JEU_CONTROLS.Helpers;
 using System;
 using System.Windows;
 using System.Windows.Controls;

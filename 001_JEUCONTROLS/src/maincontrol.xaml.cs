@@ -323,6 +323,8 @@ namespace JEU_CONTROLS
                                 WELMEZA.API.userData.three_day_trial_plan_detail = data.three_day_trial_plan_detail;
                                 WELMEZA.API.userData.pin_protection = data.pin_protection;
                                 WELMEZA.API.userData.subscription_autonew_days = data.subscription_autonew_days;
+                                Constants.freeTrialEnd = data.three_day_trial_plan_detail == null ? "" : data.three_day_trial_plan_detail.end_date.ToString("dd MMM , yyyy");
+                                homePageControl.UpdateView();
                                 if (WELMEZA.API.userData.pin_protection == null)
                                 {
                                     btnPinControl.IsChecked = false;
@@ -834,6 +836,7 @@ namespace JEU_CONTROLS
         {
             try
             {
+                Constants.IsPinMatch = false;
                 confirmAndRetrievePopUp = new ConfirmAndRetrievePopUp();
                 Window PasswordWindow = new Window();
 

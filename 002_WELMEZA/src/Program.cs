@@ -459,14 +459,15 @@ namespace WELMEZA
          }
 
         /// <summary>
-        /// Raised when another launch writes RunProgram.txt. openMainPageAsync has no await, so it
-        /// runs to completion here and logs its own failures.
+        /// Raised on a worker thread when another launch writes RunProgram.txt, so the page is
+        /// opened on the thread that owns it. openMainPageAsync has no await, so it runs to
+        /// completion there and logs its own failures.
         /// </summary>
         private static void OnChanged(object sender, FileSystemEventArgs e)
         {
             try
             {
-                openMainPageAsync();
+                MainPage.Instance.Invoke(new Action(() => openMainPageAsync()));
             }
             catch (Exception ex)
             {
