@@ -144,18 +144,15 @@ namespace WELMEZA
             public object data { get; set; }
         }
 
-        public class UserData
+        /// <summary>
+        /// The signed-in user: the account and, from Sync, its plan and PIN.
+        /// </summary>
+        public class UserData : Sync
         {
             public int id { get; set; }
             public string name { get; set; }
             public string email { get; set; }
             public string token { get; set; }
-            public bool is_subscription { get; set; }
-            public Subscription_Detail subscription_detail { get; set; }
-            public bool is_three_day_trial { get; set; }
-            public Trial_Plan_Detail three_day_trial_plan_detail { get; set; }
-            public Pin_Protection pin_protection { get; set; }
-            public int subscription_autonew_days { get; set; }
             public bool isAdminPlan { get; set; }
         }
 

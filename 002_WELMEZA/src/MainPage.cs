@@ -55,6 +55,8 @@ namespace WELMEZA
         public MainPage()
         {
             InitializeComponent();
+            // The tray program marshals to the page before it may have been shown.
+            CreateHandle();
             MainPage previous = instance;
             instance = this;
             if (previous != null && !previous.IsDisposed)
@@ -181,7 +183,7 @@ namespace WELMEZA
             elementHost.Child = signUp;
         }
 
-        private static void ShowDialog(object content, double width, double height)
+        private static void ShowInWindow(object content, double width, double height)
         {
             Window window = new Window
             {
@@ -237,7 +239,7 @@ namespace WELMEZA
             try
             {
                 API.initLogin = false;
-                ShowDialog(panel, 500, 700);
+                ShowInWindow(panel, 500, 700);
                 if (!API.initLogin)
                 {
                     return;
@@ -316,7 +318,7 @@ namespace WELMEZA
 
         private static void LiveChat(object sender, RoutedEventArgs e)
         {
-            ShowDialog(new LiveChatControl(), 450, 600);
+            ShowInWindow(new LiveChatControl(), 450, 600);
         }
         #endregion
 
@@ -414,7 +416,7 @@ namespace WELMEZA
                 payment.btnRefreshpayment.AddHandler(ButtonBase.ClickEvent, new RoutedEventHandler((s2, args2) => mainControl.callSyncApi()));
                 Window.GetWindow(pricing).Content = payment;
             };
-            ShowDialog(pricing, 600, 650);
+            ShowInWindow(pricing, 600, 650);
         }
 
         private static async void UninstallWithPin(object sender, RoutedEventArgs e)
