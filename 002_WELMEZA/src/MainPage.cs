@@ -44,7 +44,7 @@ namespace WELMEZA
         {
             get
             {
-                if (instance == null || instance.IsDisposed)
+                if (instance == null)
                 {
                     new MainPage();
                 }
