@@ -325,6 +325,7 @@ namespace JEU_CONTROLS
                                 WELMEZA.API.userData.subscription_autonew_days = data.subscription_autonew_days;
                                 Constants.freeTrialEnd = data.three_day_trial_plan_detail == null ? "" : data.three_day_trial_plan_detail.end_date.ToString("dd MMM , yyyy");
                                 homePageControl.UpdateView();
+                                UpdatePinState();
                                 if (WELMEZA.API.userData.pin_protection == null)
                                 {
                                     btnPinControl.IsChecked = false;
@@ -1162,6 +1163,21 @@ namespace JEU_CONTROLS
             {
                 UpdateListview();
                 await checkVpnOnOff();
+                UpdatePinState();
+            }
+            catch (Exception ex)
+            {
+                Constants.WriteLog(Constants.Logfilename, "MainControl _this_Loaded :" + ex.Message.ToString());
+            }
+        }
+        /// <summary>
+        /// Brings the saved PIN, the PIN flags, the PIN toggle and the set-up button in line with
+        /// API.userData.pin_protection; run on load and after each sync reply.
+        /// </summary>
+        private void UpdatePinState()
+        {
+            try
+            {
                 if (WELMEZA.API.userData.pin_protection != null)
                 {
                     Settings.Default.Pin = WELMEZA.API.userData.pin_protection.pin.ToString();
@@ -1199,7 +1215,7 @@ namespace JEU_CONTROLS
             }
             catch (Exception ex)
             {
-                Constants.WriteLog(Constants.Logfilename, "MainControl _this_Loaded :" + ex.Message.ToString());
+                Constants.WriteLog(Constants.Logfilename, "MainControl UpdatePinState :" + ex.Message.ToString());
             }
         }
         private void vpn_Loaded(object sender, RoutedEventArgs e)
