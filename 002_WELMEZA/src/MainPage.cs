@@ -162,6 +162,10 @@ namespace WELMEZA
         private void ShowLogin()
         {
             LoginCotrol login = new LoginCotrol();
+            login.txtDescription.Text = Constants.GetNameByLanguage("LoginDescription");
+            login.txtForgotPassword.Text = Constants.GetNameByLanguage("ForgotPassword");
+            login.txtDnAccount.Text = Constants.GetNameByLanguage("DontHaveAccount");
+            login.txtJoinUs.Text = Constants.GetNameByLanguage("JoinUs");
             login.LoginPassed += (sender, e) => SaveLogin(login.txtEmail.email.Text, login.txtPassword.titleText.Text, 0);
             login.PostGoogleLoginEvent += (sender, e) => SocialLogin(new LoginSignUPGoogle(), 1);
             login.PostFacebookLoginEvent += (sender, e) => SocialLogin(new LoginSignUPFB(), 2);
@@ -173,6 +177,10 @@ namespace WELMEZA
         private void ShowSignUp()
         {
             SignUpControl signUp = new SignUpControl();
+            signUp.txtDesc.Text = Constants.GetNameByLanguage("SignUpDescription");
+            signUp.txtTerms.Text = Constants.GetNameByLanguage("TermsAndConditions");
+            signUp.txtPrivacyPolicy.Text = Constants.GetNameByLanguage("PrivacyPolicy");
+            signUp.lnkLogin.Text = Constants.GetNameByLanguage("HaveAccountLogin");
             signUp.btnRegister.RegisterButtonPressed += (sender, e) => Register(signUp);
             signUp.LoginLinkClicked += (sender, e) => ShowLogin();
             // The service makes the account on the first social login, so a social sign-up is that
