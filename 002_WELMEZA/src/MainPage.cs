@@ -3,9 +3,10 @@
  * library's WPF controls in an ElementHost below. It shows MainControl for a saved login, else
  * LoginCotrol, and does the host's part of each job that the controls raise events for: email and
  * social login, sign-up, live chat, protection on/off, PIN removal, the PIN gate on open, PIN
- * retrieval, profile update, subscription, uninstall and logout. Closing it hides it to the tray
- * unless IsMainPageExit is set. One MainControl serves the whole run, because its home view is a
- * single static page that can sit in one frame only; each new MainPage takes it over from the last.
+ * retrieval, profile update, subscription, uninstall and logout. A close by the user hides it to
+ * the tray unless IsMainPageExit is set; Windows shutdown, logoff and the program's exit close it.
+ * One MainControl serves the whole run, because its home view is a single static page that can sit
+ * in one frame only; each new MainPage takes it over from the last.
  */
 using JEU_CONTROLS;
 using JEU_CONTROLS.ViewModel;
@@ -33,7 +34,7 @@ namespace WELMEZA
         private Panel titlePanel;
         private ElementHost elementHost;
         /// <summary>
-        /// Set before a real exit; otherwise closing the form only hides it.
+        /// Set before a real exit; otherwise a close by the user only hides the form.
         /// </summary>
         public bool IsMainPageExit = false;
 
@@ -466,7 +467,7 @@ namespace WELMEZA
 
         private void MainPage_FormClosing(object sender, FormClosingEventArgs e)
         {
-            if (!IsMainPageExit)
+            if (!IsMainPageExit && e.CloseReason == CloseReason.UserClosing)
             {
                 e.Cancel = true;
                 Hide();
