@@ -382,7 +382,7 @@ namespace WELMEZA
          /// <summary>
          /// Left click: when pin protection is set and the page is hidden, any open confirm popup
          /// is closed and the PIN popup is shown instead of the page; otherwise the existing page
-         /// is shown.
+         /// is shown, or, when no open form is named MainPage, built anew through openMainPageAsync.
          /// </summary>
          private void _notifyIcon_MouseClick(object sender, MouseEventArgs e)
          {
@@ -391,7 +391,7 @@ namespace WELMEZA
                  var mainpageform = CheckOpenedForm("MainPage");
                  if (e.Button == MouseButtons.Left || e == null)
                  {
-                     if (API.userData.pin_protection != null && !mainpageform.Visible&& mainpageform!=null)
+                     if (API.userData.pin_protection != null && mainpageform != null && !mainpageform.Visible)
                      {
                          try
                          {
@@ -418,6 +418,8 @@ namespace WELMEZA
                          }
                          else
                          {
+                             openMainPageAsync();
+                             mainpageform = MainPage.Instance;
                              if (mainpageform.WindowState == FormWindowState.Minimized)
                              {
                                  mainpageform.WindowState = FormWindowState.Normal;
@@ -495,7 +497,7 @@ namespace WELMEZA
             var mainpageform = CheckOpenedForm("MainPage");
             try
             {
-                if (API.userData.pin_protection != null && !mainpageform.Visible)
+                if (API.userData.pin_protection != null && mainpageform != null && !mainpageform.Visible)
                 {
 
                     try
