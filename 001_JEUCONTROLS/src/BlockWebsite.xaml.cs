@@ -170,11 +170,11 @@ namespace JEU_CONTROLS
         {
             try
             {
-                // The list is emptied and both paging buttons are enabled before the request, so
-                // the view stays blank until the response arrives.
-                LstBlockApps.Clear();
+                // Both paging buttons are enabled before the request. The list is emptied only
+                // once the reply is in, so two overlapping reloads don't both add their rows.
                 btnPrev.IsEnabled = true; btnNext.IsEnabled = true;
                 Transaction name = await API.GetBlockWebSiteByUser(page, Constants.id, Constants.usertoken);
+                LstBlockApps.Clear();
                 if (name != null)
                 {
                     string apps = "";
@@ -231,26 +231,27 @@ namespace JEU_CONTROLS
                                 txtCount.Visibility = Visibility.Hidden;
                             }
                         }
-                    }
-                    // Each raw entry becomes a row view model carrying the localized "Remove"
-                    // label used by that row's remove link.
-                    foreach (var item in blockList)
-                    {
-                        ViewModel.BlockedWebsites obj = new ViewModel.BlockedWebsites()
+                        // Each raw entry becomes a row view model carrying the localized "Remove"
+                        // label used by that row's remove link. A failed reply adds none, so the
+                        // last page's entries aren't shown again.
+                        foreach (var item in blockList)
                         {
-                            id = item.id.Value,
-                            user_id = item.user_id.Value,
-                            domain = item.domain,
-                            remove = Constants.GetNameByLanguage("Remove")
-                        };
-                        LstBlockApps.Add(obj);
+                            ViewModel.BlockedWebsites obj = new ViewModel.BlockedWebsites()
+                            {
+                                id = item.id.Value,
+                                user_id = item.user_id.Value,
+                                domain = item.domain,
+                                remove = Constants.GetNameByLanguage("Remove")
+                            };
+                            LstBlockApps.Add(obj);
+                        }
                     }
                 }
                 MainMenuList.ItemsSource = LstBlockApps;
             }
             catch (Exception Ex)
             {
-
+                Constants.WriteLog(Constants.Logfilename, "BlockWebsite GetData : " + Ex.Message.ToString());
             }
         }
 
@@ -369,7 +370,7 @@ namespace JEU_CONTROLS
             }
             catch (Exception Ex)
             {
-
+                Constants.WriteLog(Constants.Logfilename, "BlockWebsite txtRemove_MouseLeftButtonDown : " + Ex.Message.ToString());
             }
         }
 

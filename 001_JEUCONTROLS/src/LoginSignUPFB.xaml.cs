@@ -3,8 +3,9 @@
  * creates a random state value, builds a login URL that asks for the access token in the
  * redirect's fragment, and navigates to it. Every navigation start is checked for the redirect
  * address carrying a token and the matching state. When both are present, the Graph profile is
- * fetched and the email, name, id and token are stored in WELMEZA.API. The isComplete flag then
- * tells NavigationCompleted to dispose the browser and hide the window.
+ * fetched and the email, name, id and token are stored in WELMEZA.API. The isComplete flag is then
+ * set and NavigationCompleted's work run at once, as the redirect may have finished loading while
+ * the profile was awaited: it disposes the browser and hides the window.
  */
 using System;
 using System.Drawing.Imaging;
@@ -27,8 +28,9 @@ namespace JEU_CONTROLS
     public partial class LoginSignUPFB : UserControl
     {
         /// <summary>
-        /// Set by NavigationStarting only after the profile has been stored. NavigationCompleted
-        /// reads it, resets it, then disposes the browser and hides the window.
+        /// Set by NavigationStarting only after the profile has been stored, which then runs
+        /// NavigationCompleted itself. That reads it, resets it, then disposes the browser and hides
+        /// the window.
         /// </summary>
         public bool isComplete = false;
         public Uri Uri;
@@ -91,6 +93,7 @@ namespace JEU_CONTROLS
                     var httpClient = new HttpClient();
                     var resp = await httpClient.GetAsync("https://graph.facebook.com/me?fields=email,name&access_token=" + Uri.EscapeDataString(accessToken));
                     var if_key = await resp.Content.ReadAsStringAsync();
+                    httpClient.Dispose();
                     var if_obj = JsonConvert.DeserializeObject<Facebook_RootObject>(if_key);
                     Console.WriteLine(if_obj.email);
                     Console.WriteLine(if_obj.email);
@@ -109,12 +112,13 @@ namespace JEU_CONTROLS
                         Webview_Facebook.CoreWebView2.CookieManager.DeleteAllCookies();
                         WELMEZA.API.initLogin = true;                          
                         isComplete = true;
+                        Webview_Facebook_NavigationCompleted(sender, null);
                     }
                 }
             }
             catch (Exception ss)
             {
-
+                Constants.WriteLog(Constants.Logfilename, "LoginSignUPFB Webview_Facebook_NavigationStarting : " + ss.Message);
             }
 
         }
@@ -153,8 +157,9 @@ namespace JEU_CONTROLS
         }
 
         /// <summary>
-        /// Fires for every finished navigation but acts only once isComplete is set. It resets the
-        /// flag before disposing the browser and hiding the window.
+        /// Fires for every finished navigation, and is run by NavigationStarting once the profile
+        /// is stored, but acts only once isComplete is set. It resets the flag before disposing the
+        /// browser and hiding the window.
         /// </summary>
         private void Webview_Facebook_NavigationCompleted(object sender, CoreWebView2NavigationCompletedEventArgs e)
         {
@@ -204,7 +209,7 @@ namespace JEU_CONTROLS
             }
             catch (Exception ss)
             {
-
+                Constants.WriteLog(Constants.Logfilename, "LoginSignUPFB UserControl_Loaded : " + ss.Message);
             }
         }
     }

@@ -1,11 +1,13 @@
 /*
- * Runs a Google sign-in in the embedded browser using the authorization-code flow. The control's
- * Loaded handler sets up the WebView2 environment, while the browser element's own Loaded handler
- * creates a random state and navigates to Google's consent page. When a navigation start reaches
+ * Runs a Google sign-in in the embedded browser using the authorization-code flow. The browser
+ * element's own Loaded handler creates a random state and the consent URL, while the control's
+ * Loaded handler sets up the WebView2 environment and then navigates to Google's consent page, so
+ * the browser is never started with the default environment. When a navigation start reaches
  * the redirect address with a code and the matching state, the code is exchanged for an access
  * token. When WELMEZA.API.authType is "Login", the userinfo profile is then fetched and its email,
- * subject and given name are stored. isComplete then tells NavigationCompleted to dispose the
- * browser and hide the window.
+ * subject and given name are stored. isComplete is then set and NavigationCompleted's work run at
+ * once, as the redirect may have finished loading meanwhile: it disposes the browser and hides the
+ * window.
  */
 using System;
 using System.Collections.Generic;
@@ -29,8 +31,9 @@ namespace JEU_CONTROLS
     public partial class LoginSignUPGoogle : UserControl
     {
         /// <summary>
-        /// Set in NavigationStarting once a profile with a given name has been stored.
-        /// NavigationCompleted resets it, then disposes the browser and hides the window.
+        /// Set in NavigationStarting once a profile with a given name has been stored, which then
+        /// runs NavigationCompleted itself. That resets it, then disposes the browser and hides the
+        /// window.
         /// </summary>
         public bool isComplete = false;
 
@@ -62,6 +65,7 @@ namespace JEU_CONTROLS
                 // data folder.
                 webViewEnvironment = await CoreWebView2Environment.CreateAsync(Constants.webViewPath, Constants.webViewPath);
                 await Webview_google.EnsureCoreWebView2Async(webViewEnvironment);
+                Webview_google.Source = new Uri(GoogleURL);
             }
             catch (Exception ss)
             {
@@ -117,6 +121,7 @@ namespace JEU_CONTROLS
                     var httpClient = new HttpClient();
                     var response = await httpClient.PostAsync("https://www.googleapis.com/oauth2/v4/token", codecode);
                     var responseContent = await response.Content.ReadAsStringAsync();
+                    httpClient.Dispose();
                     var Googleplus_Obj = JsonConvert.DeserializeObject<WELMEZA.API.Googleplus_RootObject>(responseContent);
 
                     WELMEZA.API.Googleplus_User_RootObject googleplus_UserObj = new WELMEZA.API.Googleplus_User_RootObject();
@@ -165,6 +170,7 @@ namespace JEU_CONTROLS
                                     Webview_google.CoreWebView2.CookieManager.DeleteAllCookies();
                                     WELMEZA.API.initLogin = true;
                                     isComplete = true;
+                                    Webview_google_NavigationCompleted(sender, null);
                                 }
                             }
                         }
@@ -174,7 +180,7 @@ namespace JEU_CONTROLS
             }
             catch (Exception ss)
             {
-
+                Constants.WriteLog(Constants.Logfilename, "LoginSignUPGoogle Webview_google_NavigationStarting : " + ss.Message);
             }
 
         }
@@ -213,9 +219,9 @@ namespace JEU_CONTROLS
         }
 
         /// <summary>
-        /// Fires when the browser element itself loads. It creates a fresh state for each load,
-        /// escapes "email profile" to email%20profile, and starts navigation to the consent page by
-        /// setting Source.
+        /// Fires when the browser element itself loads, before the control's Loaded has set up the
+        /// browser. It creates a fresh state for each load and escapes "email profile" to
+        /// email%20profile in the consent URL, which the control's Loaded then navigates to.
         /// </summary>
         private void Webview_google_Loaded(object sender, RoutedEventArgs e)
         {
@@ -227,7 +233,6 @@ namespace JEU_CONTROLS
                 "&response_type=code" +
                 "&scope=" + Uri.EscapeDataString("email profile") +
                 "&state=" + Uri.EscapeDataString(googleState);
-                Webview_google.Source = new Uri(GoogleURL);
             }
             catch (Exception ss)
             {
@@ -236,8 +241,8 @@ namespace JEU_CONTROLS
         }
 
         /// <summary>
-        /// Acts only after NavigationStarting has set isComplete. It resets the flag first, then
-        /// disposes the browser and hides the window.
+        /// Acts only after NavigationStarting has set isComplete, and is also run by it then. It
+        /// resets the flag first, then disposes the browser and hides the window.
         /// </summary>
         private void Webview_google_NavigationCompleted(object sender, CoreWebView2NavigationCompletedEventArgs e)
         {

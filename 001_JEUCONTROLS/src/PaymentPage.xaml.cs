@@ -47,9 +47,9 @@ namespace JEU_CONTROLS
                 System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("http://user.welmeza.example/#/login/"));
                 e.Handled = true;
             }
-            catch (Exception )
+            catch (Exception ex)
             {
-                System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("http://user.welmeza.example/#/login/"));
+                Constants.WriteLog(Constants.Logfilename, "PaymentPage lnkWelmeZa_Click : " + ex.Message);
                 e.Handled = true;
             }
         }
@@ -65,9 +65,9 @@ namespace JEU_CONTROLS
                 System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("http://user.welmeza.example/#/login/"));
                 e.Handled = true;
             }
-            catch (Exception )
+            catch (Exception ex)
             {
-                System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("http://user.welmeza.example/#/login/"));
+                Constants.WriteLog(Constants.Logfilename, "PaymentPage lnkWelmeZa_Click : " + ex.Message);
                 e.Handled = true;
             }
         }

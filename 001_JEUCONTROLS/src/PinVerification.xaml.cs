@@ -76,6 +76,7 @@ namespace JEU_CONTROLS
                 }
                 else
                 {
+                    validPin = false;
                     System.Windows.MessageBox.Show("Please enter 6 digit pin", "Oops", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Exclamation);
                 }
                 if (JEU_CONTROLS.Properties.Settings.Default.attempt > 3)
@@ -118,10 +119,9 @@ namespace JEU_CONTROLS
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
-                
+                Constants.WriteLog(Constants.Logfilename, "PinVerification CheckPin : " + ex.Message);
             }
         }
         private void btnPinVerification_MouseDown(object sender, MouseButtonEventArgs e)

@@ -108,7 +108,7 @@ namespace JEU_CONTROLS
             }
             catch (Exception ex)
             {
-
+                Constants.WriteLog(Constants.Logfilename, "SignUpControl SignUpByFacebookHandle : " + ex.Message);
             }
         }
         private void SignUpByGoogleHandle(object sender, RoutedEventArgs e)
@@ -125,7 +125,7 @@ namespace JEU_CONTROLS
             }
             catch (Exception ex)
             {
-
+                Constants.WriteLog(Constants.Logfilename, "SignUpControl SignUpByGoogleHandle : " + ex.Message);
             }
         }
 
@@ -173,7 +173,7 @@ namespace JEU_CONTROLS
             }
             catch (Exception ex)
             {
-
+                Constants.WriteLog(Constants.Logfilename, "SignUpControl LoginLink_Click : " + ex.Message);
             }
         }
 

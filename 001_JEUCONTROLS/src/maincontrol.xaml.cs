@@ -763,6 +763,21 @@ namespace JEU_CONTROLS
 
         }
         /// <summary>
+        /// The saved PIN is only ever tested for being set, so a salted one-way hash of it is kept
+        /// in the settings file, which the protected user can read; a blank PIN stays as it is.
+        /// </summary>
+        private static string HashPin(string pin)
+        {
+            if (string.IsNullOrWhiteSpace(pin))
+            {
+                return pin;
+            }
+            using (System.Security.Cryptography.Rfc2898DeriveBytes hash = new System.Security.Cryptography.Rfc2898DeriveBytes(pin, 16, 10000))
+            {
+                return Convert.ToBase64String(hash.Salt) + ":" + Convert.ToBase64String(hash.GetBytes(32));
+            }
+        }
+        /// <summary>
         /// It's a API Call when user Input The Every Input Then
         /// User seen His Pin in Progress Bar 
         /// </summary>
@@ -777,7 +792,7 @@ namespace JEU_CONTROLS
                     {
                         string jApiData = JsonConvert.SerializeObject(_transaction.data);
                         WELMEZA.API.userData.pin_protection = JsonConvert.DeserializeObject<WELMEZA.API.Pin_Protection>(jApiData);
-                        Settings.Default.Pin = firstpin;
+                        Settings.Default.Pin = HashPin(firstpin);
                         Settings.Default.Time = Time;
                         Settings.Default.Save();
                         homePageControl.btnProtectionPin.Visibility = Visibility.Hidden;
@@ -1171,8 +1186,8 @@ namespace JEU_CONTROLS
             }
         }
         /// <summary>
-        /// Brings the saved PIN, the PIN flags, the PIN toggle and the set-up button in line with
-        /// API.userData.pin_protection; run on load and after each sync reply.
+        /// Brings the saved PIN hash, the PIN flags, the PIN toggle and the set-up button in line
+        /// with API.userData.pin_protection; run on load and after each sync reply.
         /// </summary>
         private void UpdatePinState()
         {
@@ -1180,7 +1195,7 @@ namespace JEU_CONTROLS
             {
                 if (WELMEZA.API.userData.pin_protection != null)
                 {
-                    Settings.Default.Pin = WELMEZA.API.userData.pin_protection.pin.ToString();
+                    Settings.Default.Pin = HashPin(WELMEZA.API.userData.pin_protection.pin.ToString());
                     Settings.Default.Time = WELMEZA.API.userData.pin_protection.time.ToString();
                 }
                 else
