@@ -22,7 +22,7 @@ namespace JEU_CONTROLS
             btnUninstall.btntext.Text = "Uninstall App";
             btnUninstall.btntext.Text = Constants.GetNameByLanguage("UninstallBtn");
 
-            // Opaque custom background and white text for the inner button of UserControl2.
+            // Opaque custom background and white text for the inner button of CustomButton.
             btnUninstall.custombutton.Background = new SolidColorBrush(Color.FromArgb(255, 10, 35, 137));
             btnUninstall.custombutton.Foreground = new SolidColorBrush(Colors.White);
             txtUnistallText.Text = Constants.GetNameByLanguage("UninstallText");

@@ -11,11 +11,11 @@ using System.Windows.Controls;
 namespace JEU_CONTROLS
 {
     /// <summary>
-    /// Interaction logic for UserControl2.xaml
+    /// Interaction logic for CustomButton.xaml
     /// </summary>
-    public partial class UserControl2 : UserControl
+    public partial class CustomButton : UserControl
     {
-        public UserControl2()
+        public CustomButton()
         {
             InitializeComponent();
         }
