@@ -140,12 +140,12 @@ namespace JEU_CONTROLS
                     }
                     // The placeholder is restored only when the server reports success, but the
                     // list is reloaded either way.
-                    Transaction name = await API.BlockWebsiteByUser(Constants.id, Constants.BlockedWebsite, Constants.usertoken);
-                    if (name != null && name.status == true)
+                    Transaction response = await API.BlockWebsiteByUser(Constants.id, Constants.BlockedWebsite, Constants.usertoken);
+                    if (response != null && response.status == true)
                     {
                         // The response payload is serialized and deserialized again to turn the
                         // untyped data into a BlockedWebsite stored on API.
-                        API.blockedWebsite = JsonConvert.DeserializeObject<BlockedWebsite>(JsonConvert.SerializeObject(name.data));
+                        API.blockedWebsite = JsonConvert.DeserializeObject<BlockedWebsite>(JsonConvert.SerializeObject(response.data));
                         txtWebsite.Text = "Website";
                     }
                     GetData();
@@ -173,14 +173,14 @@ namespace JEU_CONTROLS
                 // Both paging buttons are enabled before the request. The list is emptied only
                 // once the reply is in, so two overlapping reloads don't both add their rows.
                 btnPrev.IsEnabled = true; btnNext.IsEnabled = true;
-                Transaction name = await API.GetBlockWebSiteByUser(page, Constants.id, Constants.usertoken);
+                Transaction response = await API.GetBlockWebSiteByUser(page, Constants.id, Constants.usertoken);
                 LstBlockApps.Clear();
-                if (name != null)
+                if (response != null)
                 {
                     string apps = "";
-                    if (name.status == true)
+                    if (response.status == true)
                     {
-                        apps = name.data.ToString();
+                        apps = response.data.ToString();
                         if (apps.IndexOf("total") != null)
                         {
                             // The data field holds a paginated object whose total, from, to and
@@ -236,14 +236,14 @@ namespace JEU_CONTROLS
                         // last page's entries aren't shown again.
                         foreach (var item in blockList)
                         {
-                            ViewModel.BlockedWebsites obj = new ViewModel.BlockedWebsites()
+                            ViewModel.BlockedWebsites row = new ViewModel.BlockedWebsites()
                             {
                                 id = item.id.Value,
                                 user_id = item.user_id.Value,
                                 domain = item.domain,
                                 remove = Constants.GetNameByLanguage("Remove")
                             };
-                            LstBlockApps.Add(obj);
+                            LstBlockApps.Add(row);
                         }
                     }
                 }

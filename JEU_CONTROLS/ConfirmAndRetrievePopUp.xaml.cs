@@ -100,14 +100,14 @@ namespace JEU_CONTROLS
             }
             else if (!string.IsNullOrEmpty(txtCheckPin.Text) && validPin == true)
             {
-                string otp = txtCheckPin.Text.ToString();
-                Transaction status = await API.CheckPinCall(API.userData.id.ToString(), otp, Properties.Settings.Default.attempt);
+                string pin = txtCheckPin.Text;
+                Transaction response = await API.CheckPinCall(API.userData.id.ToString(), pin, Properties.Settings.Default.attempt);
                 // A null response changes nothing and leaves the window open.
-                if (status != null)
+                if (response != null)
                 {
-                    if (status.status == true)
+                    if (response.status == true)
                     {
-                        JsonConvert.DeserializeObject<Retrieve_Pin>(JsonConvert.SerializeObject(status.data));
+                        JsonConvert.DeserializeObject<Retrieve_Pin>(JsonConvert.SerializeObject(response.data));
                         Constants.IsPinMatch = true;
                         Properties.Settings.Default.PinMatch = true;
                         // A successful check sets the saved count back to 0 and persists it, so

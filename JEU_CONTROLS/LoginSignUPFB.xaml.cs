@@ -61,7 +61,7 @@ namespace JEU_CONTROLS
                 Webview_Facebook.Dispose();
                 Window.GetWindow(this).Close();
             }
-            catch (Exception ss)
+            catch (Exception ex)
             {
 
             }
@@ -92,18 +92,18 @@ namespace JEU_CONTROLS
                 {
                     var httpClient = new HttpClient();
                     var resp = await httpClient.GetAsync("https://graph.facebook.com/me?fields=email,name&access_token=" + Uri.EscapeDataString(accessToken));
-                    var if_key = await resp.Content.ReadAsStringAsync();
+                    var profileJson = await resp.Content.ReadAsStringAsync();
                     httpClient.Dispose();
-                    var if_obj = JsonConvert.DeserializeObject<Facebook_RootObject>(if_key);
-                    Console.WriteLine(if_obj.email);
-                    Console.WriteLine(if_obj.email);
+                    var profile = JsonConvert.DeserializeObject<Facebook_RootObject>(profileJson);
+                    Console.WriteLine(profile.email);
+                    Console.WriteLine(profile.email);
                     // With no email in the reply nothing is stored, isComplete stays false and the
                     // window stays open.
-                    if (if_obj.email != null)
+                    if (profile.email != null)
                     {
-                        WELMEZA.API.FB_Email = if_obj.email;
-                        WELMEZA.API.FB_Name = if_obj.name;
-                        WELMEZA.API.FB_Id = if_obj.id;                            
+                        WELMEZA.API.FB_Email = profile.email;
+                        WELMEZA.API.FB_Name = profile.name;
+                        WELMEZA.API.FB_Id = profile.id;                            
                         WELMEZA.API.FB_AccessToken = accessToken;
                         WELMEZA.API.initLogin = true;
                         // Clearing browsing data and cookies stops the next sign-in in this user
@@ -116,9 +116,9 @@ namespace JEU_CONTROLS
                     }
                 }
             }
-            catch (Exception ss)
+            catch (Exception ex)
             {
-                Constants.WriteLog(Constants.Logfilename, "LoginSignUPFB Webview_Facebook_NavigationStarting : " + ss.Message);
+                Constants.WriteLog(Constants.Logfilename, "LoginSignUPFB Webview_Facebook_NavigationStarting : " + ex.Message);
             }
 
         }
@@ -172,7 +172,7 @@ namespace JEU_CONTROLS
                     Window.GetWindow(this).Hide();
                 }
             }
-            catch (Exception ss)
+            catch (Exception ex)
             {
 
             }
@@ -207,9 +207,9 @@ namespace JEU_CONTROLS
                 });
                 Webview_Facebook.Source = new Uri(Uri.AbsoluteUri);
             }
-            catch (Exception ss)
+            catch (Exception ex)
             {
-                Constants.WriteLog(Constants.Logfilename, "LoginSignUPFB UserControl_Loaded : " + ss.Message);
+                Constants.WriteLog(Constants.Logfilename, "LoginSignUPFB UserControl_Loaded : " + ex.Message);
             }
         }
     }

@@ -67,9 +67,9 @@ namespace JEU_CONTROLS
                 await Webview_google.EnsureCoreWebView2Async(webViewEnvironment);
                 Webview_google.Source = new Uri(GoogleURL);
             }
-            catch (Exception ss)
+            catch (Exception ex)
             {
-                Constants.WriteLog(Constants.Logfilename, ss.Message + "  From Google Signup");
+                Constants.WriteLog(Constants.Logfilename, ex.Message + "  From Google Signup");
             }
         }
 
@@ -84,7 +84,7 @@ namespace JEU_CONTROLS
                 Webview_google.Dispose();
                 Window.GetWindow(this).Close();
             }
-            catch (Exception ss)
+            catch (Exception ex)
             {
 
             }
@@ -110,7 +110,7 @@ namespace JEU_CONTROLS
                     // Authorization-code exchange. The form-encoded body carries the code, the
                     // client credentials and the same redirect_uri that was used in the consent
                     // URL.
-                    var codecode = new FormUrlEncodedContent(new Dictionary<string, string>
+                    var tokenRequest = new FormUrlEncodedContent(new Dictionary<string, string>
                     {
                         {"code", code},
                         {"client_id", GoogleClient_ID},
@@ -119,18 +119,18 @@ namespace JEU_CONTROLS
                         {"grant_type", "authorization_code"}
                     });
                     var httpClient = new HttpClient();
-                    var response = await httpClient.PostAsync("https://www.googleapis.com/oauth2/v4/token", codecode);
+                    var response = await httpClient.PostAsync("https://www.googleapis.com/oauth2/v4/token", tokenRequest);
                     var responseContent = await response.Content.ReadAsStringAsync();
                     httpClient.Dispose();
-                    var Googleplus_Obj = JsonConvert.DeserializeObject<WELMEZA.API.Googleplus_RootObject>(responseContent);
+                    var googleToken = JsonConvert.DeserializeObject<WELMEZA.API.Googleplus_RootObject>(responseContent);
 
-                    WELMEZA.API.Googleplus_User_RootObject googleplus_UserObj = new WELMEZA.API.Googleplus_User_RootObject();
+                    WELMEZA.API.Googleplus_User_RootObject userInfo = new WELMEZA.API.Googleplus_User_RootObject();
                     string token = "";
                     // A reply without access_token ends the handler with nothing stored and the
                     // window left open.
-                    if (Googleplus_Obj != null && !string.IsNullOrEmpty(Googleplus_Obj.access_token))
+                    if (googleToken != null && !string.IsNullOrEmpty(googleToken.access_token))
                     {
-                        token = Googleplus_Obj.access_token;
+                        token = googleToken.access_token;
                         WELMEZA.API.accessToken = token;
                         // The access token is stored for any authType. The profile fetch and
                         // completion happen only for "Login"; for any other value isComplete stays
@@ -138,32 +138,32 @@ namespace JEU_CONTROLS
                         if (WELMEZA.API.authType == "Login")
                         {
                             string requestUrl = "https://www.googleapis.com/oauth2/v3/userinfo?access_token=" + token;
-                            using (HttpClient httpClient1 = new HttpClient())
+                            using (HttpClient userInfoClient = new HttpClient())
                             {
                                 // Turning off ExpectContinue keeps the "Expect: 100-continue"
                                 // header off this GET.
-                                httpClient1.MaxResponseContentBufferSize = int.MaxValue;
-                                httpClient1.DefaultRequestHeaders.ExpectContinue = false;
+                                userInfoClient.MaxResponseContentBufferSize = int.MaxValue;
+                                userInfoClient.DefaultRequestHeaders.ExpectContinue = false;
                                 HttpRequestMessage httpRequestMessage = new HttpRequestMessage();
                                 httpRequestMessage.Method = HttpMethod.Get;
                                 httpRequestMessage.RequestUri = new Uri(requestUrl);
-                                var response1 = await httpClient1.SendAsync(httpRequestMessage);
-                                string content = await response1.Content.ReadAsStringAsync();
+                                var userInfoResponse = await userInfoClient.SendAsync(httpRequestMessage);
+                                string content = await userInfoResponse.Content.ReadAsStringAsync();
 
-                                googleplus_UserObj = JsonConvert.DeserializeObject<WELMEZA.API.Googleplus_User_RootObject>(content);
+                                userInfo = JsonConvert.DeserializeObject<WELMEZA.API.Googleplus_User_RootObject>(content);
 
                                 // given_name alone decides success. If it is null, nothing is
                                 // stored even when email and sub are present.
-                                string name = googleplus_UserObj.given_name;
-                                string familyname = googleplus_UserObj.family_name;
-                                string picture = googleplus_UserObj.picture;
+                                string name = userInfo.given_name;
+                                string familyname = userInfo.family_name;
+                                string picture = userInfo.picture;
 
                                 if (name != null)
                                 {
-                                    WELMEZA.API.Google_User_Email = googleplus_UserObj.email;
+                                    WELMEZA.API.Google_User_Email = userInfo.email;
                                     // sub is the account's subject identifier from the userinfo
                                     // reply, and it becomes profile_id.
-                                    WELMEZA.API.profile_id = googleplus_UserObj.sub;
+                                    WELMEZA.API.profile_id = userInfo.sub;
                                     WELMEZA.API.name = name;
                                     WELMEZA.API.isLoginbyGoogleOrFb = true;
                                     Webview_google.CoreWebView2.Profile.ClearBrowsingDataAsync();
@@ -178,9 +178,9 @@ namespace JEU_CONTROLS
 
                 }
             }
-            catch (Exception ss)
+            catch (Exception ex)
             {
-                Constants.WriteLog(Constants.Logfilename, "LoginSignUPGoogle Webview_google_NavigationStarting : " + ss.Message);
+                Constants.WriteLog(Constants.Logfilename, "LoginSignUPGoogle Webview_google_NavigationStarting : " + ex.Message);
             }
 
         }
@@ -234,7 +234,7 @@ namespace JEU_CONTROLS
                 "&scope=" + Uri.EscapeDataString("email profile") +
                 "&state=" + Uri.EscapeDataString(googleState);
             }
-            catch (Exception ss)
+            catch (Exception ex)
             {
 
             }
@@ -255,7 +255,7 @@ namespace JEU_CONTROLS
                     Window.GetWindow(this).Hide();
                 }
             }
-            catch (Exception ss)
+            catch (Exception ex)
             {
 
             }

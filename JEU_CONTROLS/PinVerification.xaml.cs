@@ -87,14 +87,14 @@ namespace JEU_CONTROLS
                 }
                 if (!string.IsNullOrEmpty(txtCheckPinValue.titleText.Text) && validPin)
                 {
-                    string s = txtCheckPinValue.titleText.Text.ToString();
-                   API.Transaction rs = await API.CheckPinCall(API.userData.pin_protection.user_id.ToString(), s,JEU_CONTROLS.Properties.Settings.Default.attempt);
+                    string pin = txtCheckPinValue.titleText.Text;
+                   API.Transaction response = await API.CheckPinCall(API.userData.pin_protection.user_id.ToString(), pin,JEU_CONTROLS.Properties.Settings.Default.attempt);
 
-                    if (rs != null)
+                    if (response != null)
                     {
-                        if (rs.status == true)
+                        if (response.status == true)
                         {
-                            var _data = Newtonsoft.Json.JsonConvert.DeserializeObject<API.Retrieve_Pin>(Newtonsoft.Json.JsonConvert.SerializeObject(rs.data));
+                            Newtonsoft.Json.JsonConvert.DeserializeObject<API.Retrieve_Pin>(Newtonsoft.Json.JsonConvert.SerializeObject(response.data));
 
                             Constants.IsPinVerified = true;
 

@@ -82,13 +82,13 @@ namespace JEU_CONTROLS
             // x:Name values in SideBar.xaml exactly.
             ListView lv = (ListView)sender;
             ListViewItem selectedItem = (ListViewItem)lv.SelectedItem;
-            string ss = selectedItem?.Name;
+            string tabName = selectedItem?.Name;
             // Example: choosing tab_settings collapses all thirteen images, then shows
             // settings_selector and settings_selector_imgS plus the plain images for protection,
             // app block and website block. The PIN tab has no plain image, so it shows nothing.
             // Items whose name matches no case, such as the logout and FAQ entries, and a cleared
             // selection leave the images as they were.
-            switch (ss)
+            switch (tabName)
             {
                 case "tab_protection":
                     setcollapsedall();

@@ -185,13 +185,13 @@ namespace JEU_CONTROLS
         /// </summary>
         public void GetDeviceMacAddress()
         {
-            string s = Environment.MachineName;
+            string deviceName = Environment.MachineName;
             string firstMacAddress = NetworkInterface.GetAllNetworkInterfaces().Where(nic => nic.OperationalStatus == OperationalStatus.Up && nic.NetworkInterfaceType != NetworkInterfaceType.Loopback).Select(nic => nic.GetPhysicalAddress().ToString()).FirstOrDefault();
             Settings.Default.MacAddress = firstMacAddress;
             txtDevice.title.Text = firstMacAddress;
-            Constants.device_name = s;
+            Constants.device_name = deviceName;
             Constants.macAddress = firstMacAddress;
-            Settings.Default.machineName = s;
+            Settings.Default.machineName = deviceName;
             // The device field only displays the detected address; disabling it keeps the user
             // from editing it.
             txtDevice.IsEnabled = false;

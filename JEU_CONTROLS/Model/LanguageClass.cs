@@ -59,19 +59,19 @@ namespace JEU_CONTROLS.Model
 
                 // Lines are split on CRLF only, so a file saved with LF endings is not broken into
                 // lines.
-                var languageFile = System.IO.File.ReadAllText(Path.Combine(Constants.LanguagePath + "\\" + languagefile)).Split(new string[] { "\r\n" }, StringSplitOptions.None);
-                for (int counter = 0; counter < languageFile.Count(); counter++)
+                var lines = System.IO.File.ReadAllText(Path.Combine(Constants.LanguagePath + "\\" + languagefile)).Split(new string[] { "\r\n" }, StringSplitOptions.None);
+                for (int counter = 0; counter < lines.Count(); counter++)
                 {
                     // Each line needs a tab. For example, "BlockApps\tBlock apps" gives Key
                     // BlockApps and Value "Block apps". A line without a tab, such as an empty
                     // line after a final CRLF, makes index 1 throw and ends loading there. Text
                     // after a second tab is dropped.
-                    string[] shortTermTraining = languageFile[counter].Split(new string[] { "\t" }, StringSplitOptions.None);
+                    string[] columns = lines[counter].Split(new string[] { "\t" }, StringSplitOptions.None);
 
                     LanguageClass languageClass = new LanguageClass()
                     {
-                        Key = shortTermTraining[0],
-                        Value = shortTermTraining[1]
+                        Key = columns[0],
+                        Value = columns[1]
                     };
                     Constants.languages.Add(languageClass);
 
@@ -93,21 +93,21 @@ namespace JEU_CONTROLS.Model
         /// </summary>
         public static List<LanguageClass> GetDataFromSpecificFiles(string languagefile)
         {
-            List<LanguageClass> temp = new List<LanguageClass>();
+            List<LanguageClass> languages = new List<LanguageClass>();
             try
             {
                
-                var languageFile = System.IO.File.ReadAllText(Path.Combine(Constants.LanguagePath + "\\" + languagefile)).Split(new string[] { "\r\n" }, StringSplitOptions.None);
-                for (int counter = 0; counter < languageFile.Count(); counter++)
+                var lines = System.IO.File.ReadAllText(Path.Combine(Constants.LanguagePath + "\\" + languagefile)).Split(new string[] { "\r\n" }, StringSplitOptions.None);
+                for (int counter = 0; counter < lines.Count(); counter++)
                 {
-                    string[] shortTermTraining = languageFile[counter].Split(new string[] { "\t" }, StringSplitOptions.None);
+                    string[] columns = lines[counter].Split(new string[] { "\t" }, StringSplitOptions.None);
 
                     LanguageClass languageClass = new LanguageClass()
                     {
-                        Key = shortTermTraining[0],
-                        Value = shortTermTraining[1]
+                        Key = columns[0],
+                        Value = columns[1]
                     };
-                    temp.Add(languageClass);
+                    languages.Add(languageClass);
 
                 }
 
@@ -119,7 +119,7 @@ namespace JEU_CONTROLS.Model
 
             }
 
-            return temp;
+            return languages;
         }
 
     }
