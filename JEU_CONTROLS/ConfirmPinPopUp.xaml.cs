@@ -31,21 +31,20 @@ namespace JEU_CONTROLS
             btnNo.Tag = "ConfirmPinNoBtn";
             btnNo.custombutton.Click += ConfirmPinNoEventHandler;
 
-            // Despite its name, btnConfirmPin is the PIN entry control; it gets the same gray,
-            // rounded style as the other PIN fields.
-            btnConfirmPin.BorderBrush = new System.Windows.Media.SolidColorBrush(System.Windows.Media.Colors.Black);
-            btnConfirmPin.Foreground = new System.Windows.Media.SolidColorBrush(System.Windows.Media.Colors.Gray);
-            btnConfirmPin.borderPassword.BorderThickness = new Thickness(1.0);
-            btnConfirmPin.borderPassword.CornerRadius = new CornerRadius(10.0);
-            btnConfirmPin.borderPassword.BorderBrush = new System.Windows.Media.SolidColorBrush(System.Windows.Media.Colors.Gray);
-            btnConfirmPin.passbox.Foreground = new System.Windows.Media.SolidColorBrush(System.Windows.Media.Colors.Gray);
-            btnConfirmPin.titleText.Foreground = new System.Windows.Media.SolidColorBrush(System.Windows.Media.Colors.Gray);
-            btnConfirmPin.gridPassword.Margin = new Thickness(20.0, 10.0, 20.0, 10.0);
+            // The PIN entry gets the same gray, rounded style as the other PIN fields.
+            txtConfirmPinValue.BorderBrush = new System.Windows.Media.SolidColorBrush(System.Windows.Media.Colors.Black);
+            txtConfirmPinValue.Foreground = new System.Windows.Media.SolidColorBrush(System.Windows.Media.Colors.Gray);
+            txtConfirmPinValue.borderPassword.BorderThickness = new Thickness(1.0);
+            txtConfirmPinValue.borderPassword.CornerRadius = new CornerRadius(10.0);
+            txtConfirmPinValue.borderPassword.BorderBrush = new System.Windows.Media.SolidColorBrush(System.Windows.Media.Colors.Gray);
+            txtConfirmPinValue.passbox.Foreground = new System.Windows.Media.SolidColorBrush(System.Windows.Media.Colors.Gray);
+            txtConfirmPinValue.titleText.Foreground = new System.Windows.Media.SolidColorBrush(System.Windows.Media.Colors.Gray);
+            txtConfirmPinValue.gridPassword.Margin = new Thickness(20.0, 10.0, 20.0, 10.0);
             // Limited to six characters and cleared, so each new popup starts with an empty PIN.
-            btnConfirmPin.passbox.MaxLength = 6;
-            btnConfirmPin.titleText.MaxLength = 6;
-            btnConfirmPin.passbox.Password = "";
-            btnConfirmPin.titleText.Text = "";
+            txtConfirmPinValue.passbox.MaxLength = 6;
+            txtConfirmPinValue.titleText.MaxLength = 6;
+            txtConfirmPinValue.passbox.Password = "";
+            txtConfirmPinValue.titleText.Text = "";
 
             txtConfirmPin.Text = Constants.GetNameByLanguage("Areyousure");
 

@@ -1,8 +1,8 @@
 /*
  * Collapsible side navigation bar. Each button click flips IsChecked and swaps the From and To
- * values of otp, so the next run of that animation goes the other way. btn_click is raised only
- * when IsChecked goes from false to true. Size changes of nav_pnl are passed on unchanged to
- * anyone subscribed to size_changed.
+ * values of navWidthAnimation, so its next run goes the other way. btn_click is raised only when
+ * IsChecked goes from false to true. Size changes of nav_pnl are passed on unchanged to anyone
+ * subscribed to size_changed.
  */
 using System;
 using System.Windows;
@@ -47,20 +47,20 @@ namespace JEU_CONTROLS
 
         private void Button_Click(object sender, RoutedEventArgs e)
         {
-            // Any exception from otp or from a btn_click subscriber is swallowed. IsChecked has
-            // already been set to true before the subscriber runs, so it stays true.
+            // Any exception from navWidthAnimation or from a btn_click subscriber is swallowed.
+            // IsChecked has already been set to true before the subscriber runs, so it stays true.
             try
             {
                 if (IsChecked)
                 {
-                    otp.From = 65;
-                    otp.To = 286;
+                    navWidthAnimation.From = 65;
+                    navWidthAnimation.To = 286;
                     IsChecked = false;
                 }
                 else
                 {
-                    otp.From = 286;
-                    otp.To = 65;
+                    navWidthAnimation.From = 286;
+                    navWidthAnimation.To = 65;
                     IsChecked = true;
                     if (btn_click != null)
                     {

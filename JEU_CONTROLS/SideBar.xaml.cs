@@ -76,7 +76,7 @@ namespace JEU_CONTROLS
             settings_selector_imgS.Visibility = Visibility.Collapsed;
             settings_selector_img.Visibility = Visibility.Collapsed;
         }
-        private void vpn_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        private void menuList_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
             // The item's x:Name picks the case below, so the names in the switch must match the
             // x:Name values in SideBar.xaml exactly.

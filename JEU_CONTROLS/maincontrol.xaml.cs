@@ -86,7 +86,7 @@ namespace JEU_CONTROLS
             screenHeight = System.Windows.Forms.Screen.PrimaryScreen.Bounds.Height;
 
 
-            vpn.SelectedIndex = 0;
+            menuList.SelectedIndex = 0;
             if (!string.IsNullOrEmpty(Settings.Default.Pin) && !string.IsNullOrEmpty(Settings.Default.Time))
             {
                 btnPinControl.IsChecked = true;
@@ -98,7 +98,7 @@ namespace JEU_CONTROLS
 
             homePageControl.SubscribeEventClicked += SubscribeEventClicked;
             homePageControl.UninstallEventClicked += BtnUninstallEventClicked;
-            homePageControl.btnLiveChat.custombutton.Click += LiveChatButtonPressed1;
+            homePageControl.btnLiveChat.custombutton.Click += LiveChatButton_Clicked;
             homePageControl.btnProtectionPin.custombutton.Click += SetUpProtectionButton_Clicked;
             homePageControl.VpnStartStopEvent -= ControlHomePage_VpnStartStopEvent;
             homePageControl.VpnStartStopEvent += ControlHomePage_VpnStartStopEvent;
@@ -243,7 +243,7 @@ namespace JEU_CONTROLS
             }
         }
 
-        private void LiveChatButtonPressed1(object sender, RoutedEventArgs e)
+        private void LiveChatButton_Clicked(object sender, RoutedEventArgs e)
         {
             try
             {
@@ -252,7 +252,7 @@ namespace JEU_CONTROLS
             }
             catch (Exception ex)
             {
-                Constants.WriteLog(Constants.Logfilename, "MainControl LiveChatButtonPressed1 : " + ex.Message.ToString());
+                Constants.WriteLog(Constants.Logfilename, "MainControl LiveChatButton_Clicked : " + ex.Message.ToString());
 
             }
         }
@@ -280,7 +280,7 @@ namespace JEU_CONTROLS
                     uninstallwindow.WindowStyle = WindowStyle.None;
                     uninstallwindow.Content = uninstallProtection;
                     uninstallProtection.btnPanelClose.Click += uninstallProtection.CloseUninstallDialog;
-                    uninstallProtection.btnUninstall.custombutton.Click += UninstallEventPressed1;
+                    uninstallProtection.btnUninstall.custombutton.Click += UninstallButton_Clicked;
                     uninstallwindow.ShowDialog();
                 }
                 else if (!Constants.isPinProtected)
@@ -371,7 +371,7 @@ namespace JEU_CONTROLS
                 Constants.WriteLog(Constants.Logfilename, "MainControl CloseUninstallDialog : " + ex.Message.ToString());
             }
         }
-        public void UninstallEventPressed1(object sender, RoutedEventArgs e)
+        public void UninstallButton_Clicked(object sender, RoutedEventArgs e)
         {
             try
             {
@@ -383,7 +383,7 @@ namespace JEU_CONTROLS
             }
             catch (Exception ex)
             {
-                Constants.WriteLog(Constants.Logfilename, "MainControl UninstallEventPressed1 : " + ex.Message.ToString());
+                Constants.WriteLog(Constants.Logfilename, "MainControl UninstallButton_Clicked : " + ex.Message.ToString());
             }
 
         }
@@ -415,7 +415,7 @@ namespace JEU_CONTROLS
         #region Nav-Bar Event Methods
 
         #region Vpn and OtherModules
-        private void vpn_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        private void menuList_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
             try
             {
@@ -465,7 +465,7 @@ namespace JEU_CONTROLS
                         appblock_selector_img.Visibility = Visibility.Visible;
                         web_cancel_selectorImg.Visibility = Visibility.Visible;
                         settings_selector_img.Visibility = Visibility.Visible;
-                        vpn.SelectedIndex = 0;
+                        menuList.SelectedIndex = 0;
                         break;
                     default:
                         break;
@@ -473,7 +473,7 @@ namespace JEU_CONTROLS
             }
             catch (Exception ex)
             {
-                Constants.WriteLog(Constants.Logfilename, "MainControl vpn_SelectionChanged : " + ex.Message.ToString());
+                Constants.WriteLog(Constants.Logfilename, "MainControl menuList_SelectionChanged : " + ex.Message.ToString());
             }
 
         }
@@ -643,13 +643,13 @@ namespace JEU_CONTROLS
 
                 if (!Constants.IsHiddenPin)
                 {
-                    if (confirmPinPopUp.btnConfirmPin.passbox.Password.Length != 6)
+                    if (confirmPinPopUp.txtConfirmPinValue.passbox.Password.Length != 6)
                     {
                         MessageBox.Show("Please enter 6 digit Pin");
 
                         return;
                     }
-                    lastpin = confirmPinPopUp.btnConfirmPin.passbox.Password.ToString();
+                    lastpin = confirmPinPopUp.txtConfirmPinValue.passbox.Password.ToString();
 
 
                     if (firstpin != lastpin)
@@ -907,9 +907,9 @@ namespace JEU_CONTROLS
                 Constants.WriteLog(Constants.Logfilename, "MainControl RetrievePinEventHandler : " + ex.Message.ToString());
             }
         }
-        public void RetrieveSuccessChat(string api, string response)
+        public void RetrieveSuccessChat(string title, string response)
         {
-            RetrievePinSupportPopUp retrieveCsucessPopup = new RetrievePinSupportPopUp();
+            RetrievePinSupportPopUp retrieveSuccessPopup = new RetrievePinSupportPopUp();
             Window pinWin = new Window();
             pinWin.Height = 200;
             pinWin.Width = 448;
@@ -917,10 +917,10 @@ namespace JEU_CONTROLS
             pinWin.Top = 300;
             pinWin.ShowInTaskbar = false;
             pinWin.WindowStyle = WindowStyle.None;
-            pinWin.Content = retrieveCsucessPopup;
-            retrieveCsucessPopup.txtRetrieveResponse.Text = api;
-            retrieveCsucessPopup.txtResponse.Text = response;
-            retrieveCsucessPopup.btnLiveChat.custombutton.Click += LiveChatButtonPressed;
+            pinWin.Content = retrieveSuccessPopup;
+            retrieveSuccessPopup.txtRetrieveResponse.Text = title;
+            retrieveSuccessPopup.txtResponse.Text = response;
+            retrieveSuccessPopup.btnLiveChat.custombutton.Click += LiveChatButtonPressed;
             pinWin.ShowDialog();
         }
         private void CheckPinEventHandler(object sender, RoutedEventArgs e)
@@ -1014,7 +1014,7 @@ namespace JEU_CONTROLS
 
         }
         #region Logout - class  
-        private void vpn1_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        private void bottomMenuList_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
 
         }
@@ -1233,7 +1233,7 @@ namespace JEU_CONTROLS
                 Constants.WriteLog(Constants.Logfilename, "MainControl UpdatePinState :" + ex.Message.ToString());
             }
         }
-        private void vpn_Loaded(object sender, RoutedEventArgs e)
+        private void menuList_Loaded(object sender, RoutedEventArgs e)
         {
 
         }
