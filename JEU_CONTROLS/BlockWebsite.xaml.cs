@@ -263,7 +263,7 @@ namespace JEU_CONTROLS
         {
             try
             {
-                if ((sender as Control).Name == "txtWebsite" && txtWebsite.Text.ToString().Trim() == "Website")
+                if ((sender as Control).Name == "txtWebsite" && txtWebsite.Text.Trim() == "Website")
                 {
                     txtWebsite.Text = "";
                 }
@@ -332,7 +332,7 @@ namespace JEU_CONTROLS
                         // again.
                         Constants.IsPinVerified = false;
 
-                        Transaction response = await API.UnblockWebSiteByUser(Convert.ToInt32(((sender as TextBlock).DataContext as ViewModel.BlockedWebsites).id), Constants.usertoken);
+                        Transaction response = await API.UnblockWebSiteByUser(((sender as TextBlock).DataContext as ViewModel.BlockedWebsites).id, Constants.usertoken);
                         if (response != null && response.status == true)
                         {
                             MessageBox.Show(response.msg);
@@ -356,7 +356,7 @@ namespace JEU_CONTROLS
                     // No PIN is needed here, so the flag is simply cleared and the request is sent
                     // straight away.
                     Constants.IsPinVerified = false;
-                    Transaction response = await API.UnblockWebSiteByUser(Convert.ToInt32(((sender as TextBlock).DataContext as ViewModel.BlockedWebsites).id), Constants.usertoken);
+                    Transaction response = await API.UnblockWebSiteByUser(((sender as TextBlock).DataContext as ViewModel.BlockedWebsites).id, Constants.usertoken);
                     if (response != null && response.status == true)
                     {
                         MessageBox.Show(response.msg);

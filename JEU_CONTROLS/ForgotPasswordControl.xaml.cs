@@ -55,9 +55,9 @@ namespace JEU_CONTROLS
                 // Both checks must pass: the text box must be non-empty and the shared
                 // Constants.CorretEmail flag must be true, so a filled-in but invalid address
                 // still shows the error below.
-                if (!string.IsNullOrEmpty(txtREmail.email.Text.ToString()) && Constants.CorretEmail == true)
+                if (!string.IsNullOrEmpty(txtREmail.email.Text) && Constants.CorretEmail == true)
                 {
-                    API.Transaction transaction = await API.ForgotPassword(txtREmail.email.Text.ToString());
+                    API.Transaction transaction = await API.ForgotPassword(txtREmail.email.Text);
                     if (transaction != null)
                     {
                         if (transaction.status == true)

@@ -110,9 +110,9 @@ namespace JEU_CONTROLS
         {
             // The password is read from PasswordShowHide's titleText, and all three checks must
             // pass: the shared email-validity flag, a non-empty email and a non-empty password.
-            if (Constants.CorretEmail == true && !string.IsNullOrEmpty(txtEmail.email.Text.ToString()) && !string.IsNullOrEmpty(txtPassword.titleText.Text.ToString()))
+            if (Constants.CorretEmail == true && !string.IsNullOrEmpty(txtEmail.email.Text) && !string.IsNullOrEmpty(txtPassword.titleText.Text))
             {
-                API.Transaction transaction = await API.LoginCall(txtEmail.email.Text.ToString(), txtPassword.titleText.Text.ToString(), 0, API.accessToken, Constants.device_name, API.profile_id, Constants.macAddress);
+                API.Transaction transaction = await API.LoginCall(txtEmail.email.Text, txtPassword.titleText.Text, 0, API.accessToken, Constants.device_name, API.profile_id, Constants.macAddress);
                 if (transaction != null)
                 {
                     if (transaction.status == true)

@@ -98,7 +98,7 @@ namespace JEU_CONTROLS
             {
                 // Example: passbox becomes "ab", titleText is set to "ab", and this handler then
                 // sees equal values and writes nothing.
-                if (passbox.Password.ToString() != titleText.Text)
+                if (passbox.Password != titleText.Text)
                 {
                     passbox.Password = titleText.Text;
                 }

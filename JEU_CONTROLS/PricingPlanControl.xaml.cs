@@ -44,7 +44,7 @@ namespace JEU_CONTROLS
         {
             foreach (PackageModel packageModel in packageModels)
             {
-                if (packageModel.Equals((PackageModel)((FrameworkElement)sender).DataContext))
+                if (packageModel.Equals(((FrameworkElement)sender).DataContext))
                 {
                     packageModel.IsSelected = true;
                     continue;

@@ -375,7 +375,7 @@ namespace JEU_CONTROLS
         {
             try
             {
-                Constants.UninstallPin = uninstallProtection.txtUninstallPin.passbox.Password.ToString();
+                Constants.UninstallPin = uninstallProtection.txtUninstallPin.passbox.Password;
                 if (UninstallApplicationEvent != null)
                 {
                     UninstallApplicationEvent(sender, e);
@@ -576,7 +576,7 @@ namespace JEU_CONTROLS
                     MessageBox.Show("Please enter 6 digit Pin");
                     return;
                 }
-                firstpin = setUpPin.txtPin.passbox.Password.ToString();
+                firstpin = setUpPin.txtPin.passbox.Password;
                 setUpPin.CloseSetUpPinDialog(sender, e);
                 confirmPinPopUp = new ConfirmPinPopUp();
 
@@ -649,7 +649,7 @@ namespace JEU_CONTROLS
 
                         return;
                     }
-                    lastpin = confirmPinPopUp.txtConfirmPinValue.passbox.Password.ToString();
+                    lastpin = confirmPinPopUp.txtConfirmPinValue.passbox.Password;
 
 
                     if (firstpin != lastpin)
@@ -663,7 +663,7 @@ namespace JEU_CONTROLS
                 {
                     try
                     {
-                        firstpin = setUpPin.txtPin.passbox.Password.ToString();
+                        firstpin = setUpPin.txtPin.passbox.Password;
                         setUpPin.CloseSetUpPinDialog(sender, e);
                         if (confirmPinPopUp != null)
                         {
@@ -932,7 +932,7 @@ namespace JEU_CONTROLS
                     MessageBox.Show("Please enter 6 digit Pin");
                     return;
                 }
-                Constants.CheckPinForOpen = confirmAndRetrievePopUp.txtCheckPin.passbox.Password.ToString();
+                Constants.CheckPinForOpen = confirmAndRetrievePopUp.txtCheckPin.passbox.Password;
                 if (null != CheckPinEventCalled)
                 {
                     CheckPinEventCalled(sender, e);

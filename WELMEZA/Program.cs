@@ -238,7 +238,7 @@ namespace WELMEZA
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             string appName = "WELMEZA.exe";
-            string appPath = Application.ExecutablePath.ToString();
+            string appPath = Application.ExecutablePath;
             // Add the application to startup.
             Microsoft.Win32.RegistryKey rk = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run", true);
             try
@@ -352,9 +352,9 @@ namespace WELMEZA
                     // kept only when the list has exactly three parts, and blank parts become
                     // empty strings.
                     string[] dnsstring = WifiDns.Split(',');
-                    Properties.Settings.Default.DefaultDNS1 = string.IsNullOrWhiteSpace(dnsstring[0].ToString()) ? "" : dnsstring[0];
-                    Properties.Settings.Default.DefaultDNS2 = dnsstring.Length > 1 ? string.IsNullOrWhiteSpace(dnsstring[1].ToString()) ? "" : dnsstring[1] : "";
-                    Properties.Settings.Default.DefaultDNS3 = dnsstring.Length == 3 ? string.IsNullOrWhiteSpace(dnsstring[2].ToString()) ? "" : dnsstring[2] : "";
+                    Properties.Settings.Default.DefaultDNS1 = string.IsNullOrWhiteSpace(dnsstring[0]) ? "" : dnsstring[0];
+                    Properties.Settings.Default.DefaultDNS2 = dnsstring.Length > 1 ? string.IsNullOrWhiteSpace(dnsstring[1]) ? "" : dnsstring[1] : "";
+                    Properties.Settings.Default.DefaultDNS3 = dnsstring.Length == 3 ? string.IsNullOrWhiteSpace(dnsstring[2]) ? "" : dnsstring[2] : "";
                     Properties.Settings.Default.Save();
                     Constants.DefaultDNS1 = Properties.Settings.Default.DefaultDNS1;
                     Constants.DefaultDNS2 = Properties.Settings.Default.DefaultDNS2;
